@@ -53,7 +53,7 @@ public class bike_selection : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Bike 2 to bike 3. Both right arrows are hidden.
+	/// Bike 2 to bike 3. right1 and left2 are hidden and left1, the back arrow, shows.
 	/// </summary>
 	public void right12()
 
@@ -63,7 +63,8 @@ public class bike_selection : MonoBehaviour {
 
 
 		right1.SetActive (false);
-		left1.SetActive (false);
+		left2.SetActive (false);
+		left1.SetActive (true);
 	}
 
 	public void left11()
@@ -85,9 +86,9 @@ public class bike_selection : MonoBehaviour {
 		bike3.SetActive (false);
 
 	
-		left2.SetActive (false);
+		left2.SetActive (true);
 		right1.SetActive (true);
-		left1.SetActive (true);
+		left1.SetActive (false);
 	}
 
     public void left22()

@@ -392,7 +392,7 @@ public class finishline : MonoBehaviour {
 			
 			// A larger position number is further back. The lose check runs before the rival
 			// checks, so setting iscarwin here blocks any win in the same or later frames.
-			if(posofplayer> lastposnum)
+			if(posofplayer>= lastposnum)
 			{
 				Debug.Log("aa");
 				Time.timeScale = 0;
@@ -653,15 +653,15 @@ public class finishline : MonoBehaviour {
 		WheelHit hitinfo ;
 		
 		
-		// The || short-circuits, so hitinfo holds the hit of the first grounded wheel in this
-		// order. Later wheels are not queried.
-		if (mywc2.GetGroundHit(out hitinfo) || mywc3.GetGroundHit(out hitinfo) || mywc4.GetGroundHit(out hitinfo)
-		    || mywc5.GetGroundHit(out hitinfo) || mywc6.GetGroundHit(out hitinfo) || mywc7.GetGroundHit(out hitinfo)
-		    || mywc8.GetGroundHit(out hitinfo) || mywc9.GetGroundHit(out hitinfo) || mywc10.GetGroundHit(out hitinfo) || mywc111.GetGroundHit(out hitinfo) )
+		// Each rival wheel is asked on its own, so any rival on the finish line ends the race,
+		// whatever the other wheels stand on.
+		foreach (WheelCollider rivalwheel in new WheelCollider[] { mywc2, mywc3, mywc4,
+		    mywc5, mywc6, mywc7,
+		    mywc8, mywc9, mywc10, mywc111 })
 		    
 		    
 		{
-			if (hitinfo.collider.gameObject == finishlinee && finishh == 1) 
+			if (rivalwheel.GetGroundHit(out hitinfo) && hitinfo.collider.gameObject == finishlinee && finishh == 0) 
 			{
 				
 				carwall.SetActive(true);

@@ -106,7 +106,7 @@ public class keyboardControls : MonoBehaviour
             }
         }
 
-        if (Input.GetKey(KeyCode.X))
+        if (Input.GetKey(KeyCode.X) || brake.pressed)
         {
             outsideControls.rearBrakeOn = true;
         }
