@@ -55,9 +55,9 @@ public class levels : MonoBehaviour {
 		loadingg.SetActive (true);
 		StartCoroutine(loading_panel());
 
-		// This overwrites the value, so picking level 2 after level 3 drops "bike" from 2 back to
-		// 1.
-		PlayerPrefs.SetInt("bike" , 1);
+		// Only ever raises "bike", so picking level 2 after level 3 keeps 2.
+		if (PlayerPrefs.GetInt("bike") < 1)
+			PlayerPrefs.SetInt("bike" , 1);
 		Application.LoadLevel(5);
 
 		levelno = 2;

@@ -25,7 +25,7 @@ public class rightarrow : MonoBehaviour {
 	void Start () {
 
 
-		// Read once, so later changes to "bike" in this scene are not seen. levels.level2 writes 1
+		// Read once, so later changes to "bike" in this scene are not seen. levels.level2 raises it to 1
 		// and level3 writes 2. With no key set, only bus1 is usable.
 		isjeeplocked = PlayerPrefs.GetInt("bike");
 	

@@ -142,7 +142,9 @@ public class MenuTests : Scene
             Engine.Step(0.5f);
             Assert.False(choice.loadingg.activeInHierarchy);
         }
-        Assert.Equal(5, AdsManager.Instance.asked.Count);
+        choice.level2();
+        Assert.Equal(2, PlayerPrefs.GetInt("bike"));
+        Assert.Equal(6, AdsManager.Instance.asked.Count);
     }
 
     [Fact]
