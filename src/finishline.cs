@@ -113,7 +113,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",2);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -122,7 +122,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",3);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 		}
 		
@@ -130,7 +130,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",4);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -139,7 +139,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",5);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -149,7 +149,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",6);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -158,7 +158,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",7);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -167,7 +167,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",8);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -176,7 +176,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",9);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
@@ -185,7 +185,7 @@ public class finishline : MonoBehaviour {
 		{
 			
 			
-			PlayerPrefs.SetInt("savedlevel",10);
+			PlayerPrefs.SetInt("savedlevel",levelnum);
 			
 			
 		}
