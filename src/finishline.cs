@@ -265,93 +265,66 @@ public class finishline : MonoBehaviour {
 		if (levelnum > 1)
 		{
 			
-			int tmpindex1;
-			int tmpindex2;
-			int tmpindex3;
-			int tmpindex4;
-			int tmpindex5;
-			int tmpindex6;
-			int tmpindex7;
-			int tmpindex8;
-			int tmpindex9;
-			int tmpindex10;
-			
-			
-			
-			tmpindex1 = PlayerPrefs.GetInt("car1state");
-			tmpindex2 = PlayerPrefs.GetInt("car2state");
-			tmpindex3 = PlayerPrefs.GetInt("car3state");
-			tmpindex4 = PlayerPrefs.GetInt("car4state");
-			tmpindex5 = PlayerPrefs.GetInt("car5state");
-			tmpindex6 = PlayerPrefs.GetInt("car6state");
-			tmpindex7 = PlayerPrefs.GetInt("car7state");
-			tmpindex8 = PlayerPrefs.GetInt("car8state");
-			tmpindex9 = PlayerPrefs.GetInt("car9state");
-			tmpindex10 = PlayerPrefs.GetInt("car10state");
-			
-			
-			
-			
-			if (tmpindex1 == 1)
+			if (PlayerPrefs.GetInt("car1state") == 1)
 			{
 				
 				car1.SetActive(false);
 				
 			}
 			
-			if (tmpindex2 == 1)
+			if (PlayerPrefs.GetInt("car2state") == 1)
 			{
 				
 				car2.SetActive(false);
 				
 			}
 			
-			if (tmpindex3 == 1)
+			if (PlayerPrefs.GetInt("car3state") == 1)
 			{
 				
 				car3.SetActive(false);
 				
 			}
-			if (tmpindex4 == 1)
+			if (PlayerPrefs.GetInt("car4state") == 1)
 			{
 				
 				car4.SetActive(false);
 				
 				
 			}
-			if (tmpindex5 == 1)
+			if (PlayerPrefs.GetInt("car5state") == 1)
 			{
 				
 				car5.SetActive(false);
 				
 			}
-			if (tmpindex6 == 1)
+			if (PlayerPrefs.GetInt("car6state") == 1)
 			{
 				
 				car6.SetActive(false);
 				
 				
 			}
-			if (tmpindex7 == 1)
+			if (PlayerPrefs.GetInt("car7state") == 1)
 			{
 				
 				car7.SetActive(false);
 				
 				
 			}
-			if (tmpindex8 == 1)
+			if (PlayerPrefs.GetInt("car8state") == 1)
 			{
 				
 				car8.SetActive(false);
 				
 			}
-			if (tmpindex9 == 1)
+			if (PlayerPrefs.GetInt("car9state") == 1)
 			{
 				
 				car9.SetActive(false);
 				
 			}
-			if (tmpindex10 == 1)
+			if (PlayerPrefs.GetInt("car10state") == 1)
 			{
 				
 				car10.SetActive(false);
