@@ -72,7 +72,7 @@ public class finishline : MonoBehaviour {
     public GameObject car9image;
     public GameObject car10image;
     
-    private bool iscarwin = false;
+    private bool isresultshown = false;
     
     
     public int count ;
@@ -98,7 +98,7 @@ public class finishline : MonoBehaviour {
 		Debug.Log ("level_num" + PlayerPrefs.GetInt("savedlevel"));
 
 		count = 0;
-		iscarwin = false;
+		isresultshown = false;
 		// Time scale and listener pause outlive scene loads, so a frozen or paused previous scene
 		// would otherwise carry over.
 		Time.timeScale = 1f;
@@ -194,15 +194,15 @@ public class finishline : MonoBehaviour {
 
 
 
-		string tmpstring;
+		string selectedbus;
 		
-		tmpstring = PlayerPrefs.GetString("selectedbus");
+		selectedbus = PlayerPrefs.GetString("selectedbus");
 		
 		
 		
 		// If the stored name matches none of the three, no storage or player car is toggled and
 		// all keep their scene state.
-		if(tmpstring.Equals("bus1"))
+		if(selectedbus.Equals("bus1"))
 		{
 			
 			
@@ -217,7 +217,7 @@ public class finishline : MonoBehaviour {
 			
 		}
 		
-		if (tmpstring.Equals("bus2"))
+		if (selectedbus.Equals("bus2"))
 		{
 			storagecar1.SetActive(false);
 			storagecar2.SetActive(true);
@@ -228,7 +228,7 @@ public class finishline : MonoBehaviour {
 			
 		}
 		
-		if (tmpstring.Equals("bus3"))
+		if (selectedbus.Equals("bus3"))
 		{
 			
 			  storagecar1.SetActive(false);
@@ -345,7 +345,7 @@ public class finishline : MonoBehaviour {
 
 		// Race state is shared through preferences, so it is re-read every frame rather than
 		// cached.
-		int finishh  = PlayerPrefs.GetInt("finish");
+		int finish  = PlayerPrefs.GetInt("finish");
 		int posofcar1 = PlayerPrefs.GetInt("car1pos");
 		int posofcar2 = PlayerPrefs.GetInt("car2pos");
 		int posofcar3 = PlayerPrefs.GetInt("car3pos");
@@ -360,36 +360,36 @@ public class finishline : MonoBehaviour {
 		
 		
 		
-		if (finishh == 1) 
+		if (finish == 1) 
 		{
 			
 			// A larger position number is further back. The lose check runs before the rival
-			// checks, so setting iscarwin here blocks any win in the same or later frames.
+			// checks, so setting isresultshown here blocks any win in the same or later frames.
 			if(posofplayer>= lastposnum)
 			{
 				Debug.Log("aa");
 				Time.timeScale = 0;
 				
 				
-				if(iscarwin == false)
+				if(isresultshown == false)
 					
 				{
 					levelloseGUI.SetActive(true);
 					
 					
-					iscarwin = true;
+					isresultshown = true;
 				}
 				
 				
 			}
 			
 			
-			// Only the first rival, in car1 to car10 order, at lastposnum is eliminated; iscarwin
-			// stops the rest. For example, with lastposnum 6 and car4pos 6, this sets car4state 1
-			// and carelim 4.
-			if (posofcar1 ==lastposnum && iscarwin == false)
+			// Only the first rival, in car1 to car10 order, at lastposnum is eliminated;
+			// isresultshown stops the rest. For example, with lastposnum 6 and car4pos 6, this sets
+			// car4state 1 and carelim 4.
+			if (posofcar1 ==lastposnum && isresultshown == false)
 			{
-				iscarwin = true;
+				isresultshown = true;
 				
 				Time.timeScale= 0;
 				
@@ -406,10 +406,10 @@ public class finishline : MonoBehaviour {
 				
 				
 			}
-			if (posofcar2 ==lastposnum && iscarwin == false)
+			if (posofcar2 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				Time.timeScale= 0;
 				
@@ -427,10 +427,10 @@ public class finishline : MonoBehaviour {
 				
 				
 			}
-			if (posofcar3 ==lastposnum && iscarwin == false)
+			if (posofcar3 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -448,10 +448,10 @@ public class finishline : MonoBehaviour {
 				
 				
 			}
-			if (posofcar4 ==lastposnum && iscarwin == false)
+			if (posofcar4 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -470,10 +470,10 @@ public class finishline : MonoBehaviour {
 				
 				
 			}
-			if (posofcar5 ==lastposnum && iscarwin == false)
+			if (posofcar5 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -493,10 +493,10 @@ public class finishline : MonoBehaviour {
 				
 			}
 			
-			if (posofcar6 ==lastposnum && iscarwin == false)
+			if (posofcar6 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -516,10 +516,10 @@ public class finishline : MonoBehaviour {
 				
 			}
 			
-			if (posofcar7 ==lastposnum && iscarwin == false)
+			if (posofcar7 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -541,10 +541,10 @@ public class finishline : MonoBehaviour {
 			
 			
 			
-			if (posofcar8 ==lastposnum && iscarwin == false)
+			if (posofcar8 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -565,10 +565,10 @@ public class finishline : MonoBehaviour {
 			}
 			
 			
-			if (posofcar9 ==lastposnum && iscarwin == false)
+			if (posofcar9 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -589,10 +589,10 @@ public class finishline : MonoBehaviour {
 			}
 			
 			
-			if (posofcar10 ==lastposnum && iscarwin == false)
+			if (posofcar10 ==lastposnum && isresultshown == false)
 			{
 				
-				iscarwin = true;
+				isresultshown = true;
 				
 				
 				Time.timeScale= 0;
@@ -634,7 +634,7 @@ public class finishline : MonoBehaviour {
 		    
 		    
 		{
-			if (rivalwheel.GetGroundHit(out hitinfo) && hitinfo.collider.gameObject == finishlinee && finishh == 0) 
+			if (rivalwheel.GetGroundHit(out hitinfo) && hitinfo.collider.gameObject == finishlinee && finish == 0) 
 			{
 				
 				carwall.SetActive(true);
