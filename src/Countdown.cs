@@ -39,11 +39,8 @@ public class Countdown : MonoBehaviour
 	{
 		
 		
-		int finishh  = PlayerPrefs.GetInt("finish");
-		
-		
 		// Once the race is finished, the wall is re-enabled every frame to hold the cars back.
-		if (finishh == 1)
+		if (PlayerPrefs.GetInt("finish") == 1)
 		{
 			
 			carwall.SetActive(true);
