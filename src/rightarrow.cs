@@ -9,7 +9,7 @@ public class rightarrow : MonoBehaviour {
 	public GameObject bus2;
 	public GameObject bus3;
 	public GameObject selectbtn;
-	int isjeeplocked ;
+	int bikeunlock ;
 	public GameObject lock2text;
 	public GameObject lock3text;
 
@@ -27,18 +27,18 @@ public class rightarrow : MonoBehaviour {
 
 		// Read once, so later changes to "bike" in this scene are not seen. levels.level2 raises it to 1
 		// and level3 writes 2. With no key set, only bus1 is usable.
-		isjeeplocked = PlayerPrefs.GetInt("bike");
+		bikeunlock = PlayerPrefs.GetInt("bike");
 	
 	}
 	
 	// Update is called once per frame
 	void Update () {
 
-		Debug.Log("" + isjeeplocked);
+		Debug.Log("" + bikeunlock);
 		
 		// Flags are only ever set, never cleared. A value of 4 or above 5 matches no branch and
 		// unlocks nothing.
-		if (isjeeplocked == 1) 
+		if (bikeunlock == 1) 
 		{
 			
 	
@@ -47,14 +47,14 @@ public class rightarrow : MonoBehaviour {
 			
 		}
 
-		if (isjeeplocked == 2) 
+		if (bikeunlock == 2) 
 		{
 			Debug.Log("works");
 			
 			iscar2unlocked = true;
 			iscar3unlocked = true;
 		}
-		if (isjeeplocked == 3)
+		if (bikeunlock == 3)
 
 		{
 			
@@ -63,7 +63,7 @@ public class rightarrow : MonoBehaviour {
 			iscar4unlocked = true;
 			
 		}
-		if (isjeeplocked == 5) 
+		if (bikeunlock == 5) 
 			
 		{
 			
