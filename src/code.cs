@@ -9,7 +9,7 @@ public class code : MonoBehaviour {
 
 		unlockedLevels=PlayerPrefs.GetInt ("levels");
 
-		LevelUnocl ();
+		LevelUnlock ();
 
 		}
 	
@@ -20,7 +20,7 @@ public class code : MonoBehaviour {
 
 
 	
-	void LevelUnocl()
+	void LevelUnlock()
 	
 	{
 

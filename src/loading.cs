@@ -5,7 +5,7 @@ public class loading : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		StartCoroutine (loadingpanal ());
+		StartCoroutine (loadingpanel ());
 	
 	}
 	
@@ -15,7 +15,7 @@ public class loading : MonoBehaviour {
 	}
 
 
-	IEnumerator loadingpanal()
+	IEnumerator loadingpanel()
 	{
 		// Scaled time, so this waits 4 game seconds before opening scene 1, the menu
 		// comp_fail.menuu also loads.

@@ -6,7 +6,7 @@ public class loading123 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		StartCoroutine (loading1234 ());
+		StartCoroutine (loadingpanel ());
 		
 	}
 	
@@ -16,7 +16,7 @@ public class loading123 : MonoBehaviour {
 	}
 	
 	
-	IEnumerator loading1234()
+	IEnumerator loadingpanel()
 	{
 		yield return new WaitForSeconds (8);
 		
