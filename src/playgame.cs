@@ -13,9 +13,6 @@ public class playgame : MonoBehaviour
         // The banner is requested every time this scene starts.
         AdsManager.Instance.ShowBannerAtTop();
 
-        string test = "YOUR_IRONSOURCE_APP_KEY";
-        string UID = myUID.ToString();
-
         // Forces normal time speed, so the scene runs even if it is entered while time was paused
         // at 0.
         Time.timeScale = 1;
@@ -72,7 +69,6 @@ public class playgame : MonoBehaviour
 
     void VideoAvailabilityChangedEvent(bool available)
     {
-        bool rewardedVideoAvailability = available;
     }
 
     void VideoStartEvent()
